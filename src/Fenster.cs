@@ -144,7 +144,7 @@ namespace LannoRia
 		
 			if ((Ziel_Tonspuren>2)&&(Zielformat.SelectedIndex==1))
 			{
-				ZielTonspuren.Text=" "; //SVCD hat nur max. 2 Kanäle
+				ZielTonspuren.Text="2"; //SVCD hat nur max. 2 Kanäle
 				Ziel_Tonspuren=2;				
 			}
 			

@@ -68,6 +68,20 @@ public class FensterTests : IDisposable
 		Assert.Equal("1", C<TextBox>("ZielTonspuren").Text);
 	}
 
+	[Fact]
+	public void Svcd_caps_more_than_two_tracks_at_two()
+	{
+		Pick("Zielformat", 1);
+		Pick("Zielgroesse", 3);
+		Type("ZielTonspuren", "2");
+		string twoTracks = Result;
+		Type("ZielTonspuren", "3");
+		Assert.Equal("2", C<TextBox>("ZielTonspuren").Text);
+		Assert.Equal(twoTracks, Result);
+		Assert.Equal("2", C<TextBox>("Stunden").Text);
+		Assert.Equal(0, boxes);
+	}
+
 	[Theory]
 	[InlineData(0, 0, "2", "14", "Film zu lang, allein")]
 	[InlineData(0, 0, "5", "1", "Das Bild wird unansehnlich.")]
