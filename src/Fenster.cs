@@ -122,13 +122,14 @@ namespace LannoRia
 				Film_Sekunden = Convert.ToDouble(Sekunden.Text);
 				// On a parse error, fields read before the bad one keep their parsed values and
 				// the rest stay at 1. This pass computes with those values; only the boxes are
-				// reset to 0.
+				// reset: the running time to 0, a bad track count to 1.
 				Ziel_Tonspuren = Convert.ToInt32(ZielTonspuren.Text);
 
 			}
 			catch(System.FormatException)
 			{
 				MessageBox.Show ("Inserire solo cifre                                              .","Errore      ");
+				if (!Int32.TryParse(ZielTonspuren.Text, out _)) ZielTonspuren.Text="1";
 
 				Stunden.Text="0";
 				Minuten.Text="0";
@@ -137,6 +138,7 @@ namespace LannoRia
 			catch(System.OverflowException)
 			{
 				MessageBox.Show ("inserire solo cifre  ","        ");
+				if (!Int32.TryParse(ZielTonspuren.Text, out _)) ZielTonspuren.Text="1";
 				Stunden.Text="0";
 				Minuten.Text="0";
 				Sekunden.Text="0";

@@ -100,11 +100,16 @@ public class FensterTests : IDisposable
 	[Theory]
 	[InlineData("Stunden", "zwei")]
 	[InlineData("ZielTonspuren", "99999999999")]
+	[InlineData("ZielTonspuren", "1x")]
 	public void Wrong_input_shows_error_box_and_resets_running_time(string box, string text)
 	{
 		Type("Minuten", "30");
 		Type(box, text);
 		Assert.True(boxes > 0);
 		Assert.Equal("0 0 0", string.Join(" ", new[] { "Stunden", "Minuten", "Sekunden" }.Select(n => C<TextBox>(n).Text)));
+		int seen = boxes;
+		Type("Stunden", "2");
+		Assert.Equal(seen, boxes);
+		Assert.Contains("Video:", Result);
 	}
 }
