@@ -83,8 +83,8 @@ namespace LannoRia
 
 		private void Zielgroesse_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			// Acts as a plain if. Format 0 only allows medium size 0.
-			while (Zielformat.SelectedIndex==0) {Zielgroesse.SelectedIndex=0;break;} // DVD-PAL wird sofort festgelegt
+			// Format 0 only allows medium size 0.
+			if (Zielformat.SelectedIndex==0) {Zielgroesse.SelectedIndex=0;} // DVD-PAL wird sofort festgelegt
 			Rechnen();
 		}
 
