@@ -109,7 +109,7 @@ namespace LannoRia
 			Double Ziel_Tonspuren=1;
 			Double Audiogroesse=128;
 			Double Mediumgroesse=35938304;
-			Double bitrate,tempBitrate;
+			Double bitrate;
 			Double eingabe_framerate,ausgabe_framerate;
 
 			eingabe_framerate=24;
